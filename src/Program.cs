@@ -1,0 +1,10 @@
+namespace LorraRex
+{
+    internal static class Program
+    {
+        static int Main(string[] args)
+        {
+            return CommandEntry.Run(args);
+        }
+    }
+}
