@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using LorraRex;
 using Xunit;
 
 namespace LorraRex.Tests
@@ -22,7 +21,6 @@ namespace LorraRex.Tests
         {
             string workDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "HPSFCopy");
             Directory.CreateDirectory(workDir);
-            Directory.CreateDirectory(Path.Combine(workDir, "../HPSF"));
             Environment.CurrentDirectory = workDir;
         }
 
