@@ -21,16 +21,18 @@ namespace LorraRex
             {
                 // Every argument after the action is wrapped in double quotes and joined by single
                 // spaces, so args {"/HPUpdate", "a b", "c"} give the parameter "\"a b\" \"c\"".
-                // Quotes inside an argument are not escaped.
+                // Quotes inside an argument are not escaped; trailing backslashes are doubled so that
+                // they do not escape the closing quote.
                 for (int i = 1; i < args.Length; i++)
                 {
+                    string arg = args[i] + new string('\\', args[i].Length - args[i].TrimEnd('\\').Length);
                     if (param == "")
                     {
-                        param = "\"" + args[i] + "\"";
+                        param = "\"" + arg + "\"";
                     }
                     else
                     {
-                        param += " \"" + args[i] + "\"";
+                        param += " \"" + arg + "\"";
                     }
                 }
             }

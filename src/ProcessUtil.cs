@@ -55,7 +55,7 @@ namespace LorraRex
                     startInfo.CreateNoWindow = true;
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 }
-                Process process = Process.Start(startInfo);
+                using Process process = Process.Start(startInfo);
                 // A timeout of 0 waits without limit. A positive timeout is in milliseconds, and
                 // on expiry ProcessTimeout is returned while the process keeps running.
                 if (timeout == 0)
