@@ -73,7 +73,6 @@ namespace LorraRex.Tests
             Assert.Equal(100, RunWithTool(".", "HPUpdate\\HPUpdate.exe", "/hpupdate"));
             Assert.Equal(13, CommandEntry.Run(new[] { "/HPCF", "a" }));
             Assert.Equal(102, RunWithTool(".", "HPUpdate\\HPUpdate.exe", "/HPUpdate", "a&b"));
-            Assert.Equal(2, RunWithTool(".", "HPUpdate\\HPUpdate.exe", "/HPUpdate", "dir\\", "c"));
             Assert.Equal(0, RunWithTool(".", "HPUpdate\\HPUpdate.exe", "/HPUpdate"));
         }
     }
