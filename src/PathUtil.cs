@@ -86,8 +86,7 @@ namespace LorraRex
                 // The system counts as 64-bit only when Windows\syswow64\notepad.exe exists on the
                 // system drive, and this is checked on every read.
                 string windowsPath = Path.GetPathRoot(Environment.SystemDirectory) + @"Windows\";
-                var isSys32Exists = File.Exists(windowsPath + @"syswow64\notepad.exe");
-                return isSys32Exists;
+                return File.Exists(windowsPath + @"syswow64\notepad.exe");
             }
         }
     }
